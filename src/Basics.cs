@@ -1,0 +1,22 @@
+using DG.Tweening;
+using DG.Tweening.Core.Easing;
+using UnityEngine;
+using DG.Tweening.Plugins.Options;
+using DG.Tweening.Plugins;
+
+
+public class Basics : MonoBehaviour {
+
+	public Transform cubeA;
+	public Transform cubeB;
+
+	void Start() {
+		DOTween.Init(false, true, LogBehaviour.ErrorsOnly);
+
+
+		cubeA.DOMove(new Vector3(-2,2,0), 1).SetRelative().SetLoops(-1, LoopType.Yoyo);
+
+		DOTween.To(() => cubeB.position, x => cubeB.position = x, new Vector3(-2,2,0), 1)
+			.SetRelative().SetLoops(-1, LoopType.Yoyo);
+	}
+}

@@ -1,0 +1,16 @@
+using DG.Tweening;
+using UnityEngine;
+
+public class Sequences : MonoBehaviour {
+
+	public Transform target;
+ 
+	void Start() {
+		var mySequence = DOTween.Sequence();
+		mySequence.Append( target.DOMoveY(2, 1) )
+			.Join( target.DORotate(new Vector3(0, 135, 0), 1) )
+			.Append( target.DOScaleY(0.2f, 1) )
+			.Insert( 0, target.DOMoveX(4, mySequence.Duration()).SetRelative() )
+			.SetLoops(4, LoopType.Yoyo);
+	}
+}
