@@ -1,0 +1,7 @@
+namespace TalroDor.AA
+{
+	public class CanvasManager : MonobehaviourHelper
+	{
+		public static bool mostrandoCartelVideo;
+	}
+}

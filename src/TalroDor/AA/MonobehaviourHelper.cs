@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace TalroDor.AA
+{
+	public class MonobehaviourHelper : MonoBehaviour
+	{
+	}
+}

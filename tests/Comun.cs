@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Comun
+{
+    // Registers scene 1 with what build makes, loads it and runs its first frame.
+    public static void Escena(Action build)
+    {
+        Host.Scene(1, "Menu", build);
+        SceneManager.LoadScene(1);
+        Host.Frame();
+    }
+
+    public static void Esperar(Func<bool> hecho)
+    {
+        for (int i = 0; i < 900 && !hecho(); i++)
+        {
+            Host.Frame();
+            Thread.Sleep(16);
+        }
+    }
+
+    public static string Fichero(string texto)
+    {
+        string ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        File.WriteAllText(ruta, texto);
+        return new Uri(ruta).AbsoluteUri;
+    }
+
+    // Scene 0 as the app ships it, reading its config from the two addresses.
+    public static VisualHipnosisControladorPrincipal Inicio(string url1, string url2)
+    {
+        VisualHipnosisControladorPrincipal controlador = null;
+        Host.Scene(0, "Inicio", () =>
+        {
+            controlador = new GameObject("ControladorInicial").AddComponent<VisualHipnosisControladorPrincipal>();
+            controlador.urlFichero1 = url1;
+            controlador.urlFichero2 = url2;
+            new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>();
+        });
+        Host.Scene(1, "Menu", () => new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>());
+        SceneManager.LoadScene(0);
+        Esperar(() => SceneManager.GetActiveScene().buildIndex == 1);
+        return controlador;
+    }
+
+    // An http server on 127.0.0.1 serving the given paths; any other path answers 404.
+    public static string Servidor(Dictionary<string, byte[]> rutas)
+    {
+        var libre = new TcpListener(IPAddress.Loopback, 0);
+        libre.Start();
+        int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+        libre.Stop();
+        var oyente = new HttpListener();
+        oyente.Prefixes.Add($"http://127.0.0.1:{puerto}/");
+        oyente.Start();
+        new Thread(() =>
+        {
+            while (oyente.IsListening)
+            {
+                HttpListenerContext c = oyente.GetContext();
+                if (rutas.TryGetValue(c.Request.Url.AbsolutePath, out byte[] datos)) c.Response.OutputStream.Write(datos);
+                else c.Response.StatusCode = 404;
+                c.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+        return $"http://127.0.0.1:{puerto}";
+    }
+}
