@@ -37,7 +37,7 @@ static class Comun
     }
 
     // Scene 0 as the app ships it, reading its config from the two addresses.
-    public static VisualHipnosisControladorPrincipal Inicio(string url1, string url2)
+    public static VisualHipnosisControladorPrincipal Inicio(string url1, string url2, Action menu = null)
     {
         VisualHipnosisControladorPrincipal controlador = null;
         Host.Scene(0, "Inicio", () =>
@@ -47,7 +47,11 @@ static class Comun
             controlador.urlFichero2 = url2;
             new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>();
         });
-        Host.Scene(1, "Menu", () => new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>());
+        Host.Scene(1, "Menu", () =>
+        {
+            new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>();
+            menu?.Invoke();
+        });
         SceneManager.LoadScene(0);
         Esperar(() => SceneManager.GetActiveScene().buildIndex == 1);
         return controlador;
