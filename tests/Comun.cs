@@ -20,6 +20,59 @@ static class Comun
         Host.Frame();
     }
 
+    // What a menu scene holds besides its buttons: main camera, analytics and sound effects.
+    public static PG_Control_Audio_Efectos Menu()
+    {
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>();
+        var audio = new GameObject("Audio");
+        var efectos = audio.AddComponent<PG_Control_Audio_Efectos>();
+        efectos.sonidoBoton = audio.AddComponent<AudioSource>();
+        efectos.sonidoMoneda = audio.AddComponent<AudioSource>();
+        efectos.musicaFondo = audio.AddComponent<AudioSource>();
+        PlayerPrefs.SetInt("pg_reproducirAudio", 1);
+        return efectos;
+    }
+
+    public static GameObject Oculto(string nombre)
+    {
+        var go = new GameObject(nombre);
+        go.SetActive(false);
+        return go;
+    }
+
+    public static controlCandado Candado(int opcion)
+    {
+        var c = new GameObject("Candado" + opcion).AddComponent<controlCandado>();
+        c.candadoOpcion = opcion;
+        c.candado1 = new GameObject("candado1");
+        c.candado2 = new GameObject("candado2");
+        c.candado3 = new GameObject("candado3");
+        c.candadoAbierto = new GameObject("abierto");
+        c.precioMonedas = new GameObject("precio");
+        return c;
+    }
+
+    public static void Opcion(int i, string tipo, string nivel, string monedas, string app)
+    {
+        PlayerPrefs.SetString("opcionDesbloqueada_" + i, "0");
+        PlayerPrefs.SetString("file_TipoRequerimientoOpcion_" + i, tipo);
+        PlayerPrefs.SetString("file_NivelRequeridoOpcion_" + i, nivel);
+        PlayerPrefs.SetString("file_MonedasRequeridasOpcion_" + i, monedas);
+        PlayerPrefs.SetString("file_AppRequeridaOpcion_" + i, app);
+    }
+
+    // LEVEL 3 x factor 10, plus 20 coins for partner app 1, installed: 50 coins; app 2 is not installed.
+    public static void Movil()
+    {
+        PlayerPrefs.SetInt("LEVEL", 3);
+        PlayerPrefs.SetInt("monedasFactor", 10);
+        PlayerPrefs.SetInt("monedasPorDescarga", 20);
+        PlayerPrefs.SetString("file_PNMiniIconoApp_1", "app.instalada");
+        PlayerPrefs.SetString("file_PNMiniIconoApp_2", "app.ausente");
+        Host.InstalledPackages.Add("app.instalada");
+    }
+
     public static void Esperar(Func<bool> hecho)
     {
         for (int i = 0; i < 900 && !hecho(); i++)
