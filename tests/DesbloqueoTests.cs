@@ -86,44 +86,31 @@ public class DesbloqueoTests
     public void J6_candados_precio_y_orden_en_capa()
     {
         Comun.Opcion(1, "1", "0", "300", "0");
+        Comun.Opcion(2, "2", "0", "0", "0");
+        Comun.Opcion(3, "3", "0", "0", "0");
         PlayerPrefs.SetInt("opcionElegida", 1);
-        controlCandado candado = null;
+        var c = new controlCandado[3];
         ordenEnCapaTextMesh precio = null;
         PG_Util_OrdenEnCapaTextMesh orden = null;
         Comun.Escena(() =>
         {
-            candado = Comun.Candado(1);
+            for (int i = 0; i < 3; i++) c[i] = Comun.Candado(i + 1);
             precio = new GameObject("Precio").AddComponent<ordenEnCapaTextMesh>();
             precio.gameObject.AddComponent<MeshRenderer>();
             precio.gameObject.AddComponent<TextMesh>();
-            precio.ordenEnCapa = 4;
-            precio.opcionElegida = 1;
+            (precio.ordenEnCapa, precio.opcionElegida) = (4, 1);
             orden = new GameObject("Orden").AddComponent<PG_Util_OrdenEnCapaTextMesh>();
             orden.gameObject.AddComponent<MeshRenderer>();
             orden.ordenEnCapa = 7;
         });
-        Assert.True(candado.candado1.activeSelf);
-        Assert.False(candado.candadoAbierto.activeSelf);
+        Assert.Equal(new[] { true, false, false, false, false, true, false, false, false, false, true, false },
+            c.SelectMany(x => new[] { x.candado1, x.candado2, x.candado3, x.candadoAbierto }).Select(g => g.activeSelf));
         Assert.Equal("300", precio.GetComponent<TextMesh>().text);
-        Assert.Equal(4, precio.GetComponent<MeshRenderer>().sortingOrder);
-        Assert.Equal(7, orden.GetComponent<MeshRenderer>().sortingOrder);
+        Assert.Equal((4, 7), (precio.GetComponent<MeshRenderer>().sortingOrder, orden.GetComponent<MeshRenderer>().sortingOrder));
         PlayerPrefs.SetString("opcionDesbloqueada_1", "1");
         Host.Pause(true);
         Host.Frame();
-        Assert.True(candado.candadoAbierto.activeSelf);
-        Assert.False(candado.precioMonedas.activeSelf);
-        Assert.False(candado.candado1.activeSelf);
-    }
-
-    [Theory]
-    [InlineData("2", 2)]
-    [InlineData("3", 3)]
-    public void J6_los_tipos_2_y_3_tienen_su_candado(string tipo, int esperado)
-    {
-        Comun.Opcion(1, tipo, "0", "0", "0");
-        controlCandado c = null;
-        Comun.Escena(() => c = Comun.Candado(1));
-        Assert.Equal(new[] { false, esperado == 2, esperado == 3 }, new[] { c.candado1, c.candado2, c.candado3 }.Select(g => g.activeSelf));
+        Assert.True(c[0].candadoAbierto.activeSelf && !c[0].candado1.activeSelf && !c[0].precioMonedas.activeSelf);
     }
 
     static CandadosDentroMensaje Mensaje(System.Action<CandadosDentroMensaje> tipo)
@@ -137,40 +124,27 @@ public class DesbloqueoTests
     }
 
     [Fact]
-    public void J6_el_mensaje_marca_cada_requisito_con_V_o_X()
+    public void J6_el_mensaje_marca_cada_requisito_con_V_o_X_y_el_muro_de_ofertas_V_o_descargar()
     {
         Comun.Movil();
         Comun.Opcion(1, "5", "3", "51", "2");
         PlayerPrefs.SetInt("monedasTotales", 50);
         PlayerPrefs.SetInt("opcionElegida", 1);
-        CandadosDentroMensaje nivel = null, monedas = null, descarga = null;
-        Comun.Escena(() =>
-        {
-            nivel = Mensaje(m => m.CandadoNivel = true);
-            monedas = Mensaje(m => m.CandadoMonedas = true);
-            descarga = Mensaje(m => m.CandadoDescarga = true);
-        });
-        Assert.True(nivel.CandadoV.activeSelf && !nivel.CandadoX.activeSelf);
-        Assert.True(monedas.CandadoX.activeSelf && !monedas.CandadoV.activeSelf);
-        Assert.True(descarga.CandadoX.activeSelf && !descarga.CandadoV.activeSelf);
-    }
-
-    [Fact]
-    public void J6_el_muro_de_ofertas_muestra_V_o_descargar_y_nada_sin_paquete()
-    {
-        Comun.Movil();
         PlayerPrefs.SetString("file_PNMiniIconoApp_3", "null");
-        var m = new CandadosDentroMensaje[3];
+        var m = new CandadosDentroMensaje[6];
         Comun.Escena(() =>
         {
-            for (int i = 0; i < 3; i++)
-                m[i] = Mensaje(x => { x.soloParaOffertWorks = true; x.numeroMiniIcono = i + 1; });
+            m[0] = Mensaje(x => x.CandadoNivel = true);
+            m[1] = Mensaje(x => x.CandadoMonedas = true);
+            m[2] = Mensaje(x => x.CandadoDescarga = true);
+            for (int i = 1; i < 4; i++) m[i + 2] = Mensaje(x => (x.soloParaOffertWorks, x.numeroMiniIcono) = (true, i));
         });
-        Assert.Equal(new[] { true, false, false }, m.Select(x => x.CandadoV.activeSelf));
-        Assert.Equal(new[] { false, true, false }, m.Select(x => x.IconoDescargar.activeSelf));
+        Assert.Equal(new[] { true, false, false, true, false, false }, m.Select(x => x.CandadoV.activeSelf));
+        Assert.Equal(new[] { false, true, true, false, false, false }, m.Select(x => x.CandadoX.activeSelf));
+        Assert.Equal(new[] { false, false, false, false, true, false }, m.Select(x => x.IconoDescargar.activeSelf));
         Host.InstalledPackages.Add("app.ausente");
         Host.Pause(true);
         Host.Frame();
-        Assert.True(m[1].CandadoV.activeSelf && !m[1].IconoDescargar.activeSelf);
+        Assert.True(m[4].CandadoV.activeSelf && !m[4].IconoDescargar.activeSelf);
     }
 }

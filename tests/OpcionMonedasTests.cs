@@ -77,17 +77,22 @@ public class OpcionMonedasTests
     {
         PlayerPrefs.SetInt("monedasFactor", 10);
         PlayerPrefs.SetInt("monedasConseguidas", 120);
-        PlayerPrefs.SetInt("monedasTotales", 120);
         Comun.Opcion(1, "1", "0", "100", "0");
+        Comun.Opcion(2, "1", "0", "220", "0");
         ContadorDeMonedas contador = null;
         controlCandado candado = null;
+        pruebaSendmesage mas = null, reglas = null;
         Comun.Escena(() =>
         {
             Comun.Menu();
+            new GameObject("Menu").AddComponent<ControladorMenu_2>();
             candado = Comun.Candado(1);
             contador = new GameObject("Monedas").AddComponent<ContadorDeMonedas>();
             contador.gameObject.AddComponent<Text>();
             contador.candado1 = candado.gameObject;
+            mas = new GameObject("Mas").AddComponent<pruebaSendmesage>();
+            mas.masmonedas = true;
+            reglas = new GameObject("Reglas").AddComponent<pruebaSendmesage>();
         });
         Text texto = contador.GetComponent<Text>();
         Assert.Equal("15", texto.text);
@@ -100,6 +105,11 @@ public class OpcionMonedasTests
         Assert.Equal("120", texto.text);
         Assert.Equal("1", PlayerPrefs.GetString("opcionDesbloqueada_1"));
         Assert.True(candado.candadoAbierto.activeSelf);
+        Host.MouseDown(mas.gameObject);
+        Assert.Equal(220, PlayerPrefs.GetInt("monedasTotales"));
+        Assert.Equal("0", PlayerPrefs.GetString("opcionDesbloqueada_2"));
+        Host.MouseDown(reglas.gameObject);
+        Assert.Equal("1", PlayerPrefs.GetString("opcionDesbloqueada_2"));
     }
 
     [Fact]
@@ -121,29 +131,5 @@ public class OpcionMonedasTests
         Host.Frame(300);
         Assert.Equal("1200", texto.text);
         Assert.False(contador.animMoneda.activeSelf);
-    }
-
-    [Fact]
-    public void J8_el_menu_2_y_la_prueba_recalculan_las_monedas()
-    {
-        PlayerPrefs.SetInt("LEVEL", 2);
-        PlayerPrefs.SetInt("monedasFactor", 10);
-        PlayerPrefs.SetInt("monedasConseguidas", 5);
-        Comun.Opcion(1, "1", "0", "125", "0");
-        pruebaSendmesage mas = null, reglas = null;
-        Comun.Escena(() =>
-        {
-            new GameObject("GAv4").AddComponent<GoogleAnalyticsV4>();
-            new GameObject("Menu").AddComponent<ControladorMenu_2>();
-            mas = new GameObject("Mas").AddComponent<pruebaSendmesage>();
-            mas.masmonedas = true;
-            reglas = new GameObject("Reglas").AddComponent<pruebaSendmesage>();
-        });
-        Assert.Equal(25, PlayerPrefs.GetInt("monedasTotales"));
-        Host.MouseDown(mas.gameObject);
-        Assert.Equal(125, PlayerPrefs.GetInt("monedasTotales"));
-        Assert.Equal("0", PlayerPrefs.GetString("opcionDesbloqueada_1"));
-        Host.MouseDown(reglas.gameObject);
-        Assert.Equal("1", PlayerPrefs.GetString("opcionDesbloqueada_1"));
     }
 }
