@@ -49,15 +49,14 @@ namespace UnityEngine
 
     public class BoxCollider2D : Behaviour { }
 
-    public enum ForceMode2D { Force, Impulse }
+    public enum ForceMode2D { Impulse = 1 }
 
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
 
         // Mass 1: an impulse changes the velocity by the force itself.
-        public void AddForce(Vector2 force, ForceMode2D mode) =>
-            velocity = velocity + force * (mode == ForceMode2D.Impulse ? 1f : Time.deltaTime);
+        public void AddForce(Vector2 force, ForceMode2D mode) => velocity = velocity + force;
     }
 
     public class Collision2D
