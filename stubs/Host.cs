@@ -157,7 +157,7 @@ namespace UnityEngine
 
         internal static (string, int) EscenaActiva() => (escenas.TryGetValue(escenaActiva, out var e) ? e.nombre : "", escenaActiva);
 
-        internal static bool Descargar(object escena)
+        internal static bool QuitarEscena(object escena)
         {
             int indice = escena is int i ? i : (string)escena == "DontDestroyOnLoad" ? Conservada
                 : escenas.Where(e => e.Value.nombre == (string)escena).Select(e => e.Key).DefaultIfEmpty(Ninguna).First();

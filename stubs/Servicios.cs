@@ -93,8 +93,8 @@ namespace UnityEngine.SceneManagement
             var (nombre, indice) = Host.EscenaActiva();
             return new Scene { name = nombre, buildIndex = indice };
         }
-        public static bool UnloadScene(int sceneBuildIndex) => Host.Descargar(sceneBuildIndex);
-        public static bool UnloadScene(string sceneName) => Host.Descargar(sceneName);
+        public static bool UnloadScene(int sceneBuildIndex) => Host.QuitarEscena(sceneBuildIndex);
+        public static bool UnloadScene(string sceneName) => Host.QuitarEscena(sceneName);
     }
 }
 
