@@ -138,12 +138,7 @@ namespace DG.Tweening
 
         internal static T Agregar<T>(T t) where T : Tween
         {
-            if (actualizador == null)
-            {
-                var go = new GameObject("[DOTween]");
-                UnityEngine.Object.DontDestroyOnLoad(go);
-                actualizador = go.AddComponent<Actualizador>();
-            }
+            if (actualizador == null) actualizador = Host.Oculto<Actualizador>("[DOTween]");
             actualizador.tweens.Add(t);
             return t;
         }

@@ -27,7 +27,7 @@ namespace UnityEngine
         static readonly List<GameObject> vivos = new List<GameObject>();
         static readonly Dictionary<int, (string nombre, Action construir)> escenas = new Dictionary<int, (string, Action)>();
         static readonly List<MonoBehaviour> pendientes = new List<MonoBehaviour>();
-        static readonly List<(Object obj, double cuando)> destrucciones = new List<(Object, double)>();
+        static readonly List<(GameObject obj, double cuando)> destrucciones = new List<(GameObject, double)>();
         static readonly List<Rutina> rutinas = new List<Rutina>();
         static readonly Dictionary<(Type, string), MethodInfo> metodos = new Dictionary<(Type, string), MethodInfo>();
         static int escenaActiva = -1, cargaPendiente = Ninguna;
@@ -113,10 +113,7 @@ namespace UnityEngine
 
         public static void Key(KeyCode key) => teclasPendientes.Add(key);
 
-        public static void Pause(bool paused)
-        {
-            foreach (MonoBehaviour mb in Activos()) Llamar(mb, "OnApplicationPause", paused);
-        }
+        public static void Pause(bool paused) => EnviarATodos("OnApplicationPause", paused);
 
         public static void Collide(GameObject go, GameObject other) => Enviar(go, "OnCollisionEnter2D", new Collision2D(other));
 
@@ -152,15 +149,16 @@ namespace UnityEngine
             else Debug.LogError("Scene with build index " + indice + " couldn't be loaded because it has not been added to the build settings");
         }
 
-        internal static void CargarPorNombre(string nombre) =>
-            CargarPorIndice(escenas.Where(e => e.Value.nombre == nombre).Select(e => e.Key).DefaultIfEmpty(-1).First());
+        internal static void CargarPorNombre(string nombre) => CargarPorIndice(Indice(nombre, -1));
+
+        static int Indice(string nombre, int ninguno) =>
+            escenas.Where(e => e.Value.nombre == nombre).Select(e => e.Key).DefaultIfEmpty(ninguno).First();
 
         internal static (string, int) EscenaActiva() => (escenas.TryGetValue(escenaActiva, out var e) ? e.nombre : "", escenaActiva);
 
         internal static bool QuitarEscena(object escena)
         {
-            int indice = escena is int i ? i : (string)escena == "DontDestroyOnLoad" ? Conservada
-                : escenas.Where(e => e.Value.nombre == (string)escena).Select(e => e.Key).DefaultIfEmpty(Ninguna).First();
+            int indice = escena is int i ? i : (string)escena == "DontDestroyOnLoad" ? Conservada : Indice((string)escena, Ninguna);
             foreach (GameObject go in Vivos())
                 if (go.escena == indice) Destruir(go, 0);
             return true;
@@ -205,30 +203,21 @@ namespace UnityEngine
             return copia;
         }
 
+        // The scripts destroy whole objects only.
         internal static void Destruir(Object obj, float t)
         {
-            if (obj is GameObject || obj is Component) destrucciones.Add((obj, tiempo + t));
+            if (obj is GameObject go) destrucciones.Add((go, tiempo + t));
         }
 
-        static void DestruirAhora(Object obj)
+        static void DestruirAhora(GameObject go)
         {
-            if (obj.destruido) return;
-            GameObject go = obj as GameObject ?? ((Component)obj).gameObject;
-            var afectados = obj is GameObject ? go.componentes.ToArray() : new[] { (Component)obj };
-            foreach (Component c in afectados)
+            if (go.destruido) return;
+            foreach (Component c in go.componentes.ToArray())
                 if (c is MonoBehaviour mb && mb.despierto && mb.enabled && go.activeInHierarchy) Llamar(mb, "OnDisable");
-            foreach (Component c in afectados)
+            foreach (Component c in go.componentes.ToArray())
                 if (c is MonoBehaviour mb && mb.despierto) Llamar(mb, "OnDestroy");
-            if (obj is GameObject)
-            {
-                vivos.Remove(go);
-                Marcar(go);
-            }
-            else
-            {
-                go.componentes.Remove((Component)obj);
-                obj.destruido = true;
-            }
+            vivos.Remove(go);
+            Marcar(go);
         }
 
         static void Marcar(GameObject go)
@@ -263,9 +252,17 @@ namespace UnityEngine
                 if (c is MonoBehaviour mb && mb.despierto && go.activeInHierarchy) Llamar(mb, metodo, args);
         }
 
-        internal static void EnviarATodos(string metodo)
+        internal static void EnviarATodos(string metodo, params object[] args)
         {
-            foreach (MonoBehaviour mb in Activos()) Llamar(mb, metodo);
+            foreach (MonoBehaviour mb in Activos()) Llamar(mb, metodo, args);
+        }
+
+        // A hidden object kept across scenes, holding a library's updater component.
+        internal static T Oculto<T>(string nombre) where T : MonoBehaviour, new()
+        {
+            var go = new GameObject(nombre);
+            Object.DontDestroyOnLoad(go);
+            return go.AddComponent<T>();
         }
 
         internal static bool Llamar(MonoBehaviour mb, string nombre, params object[] args)

@@ -67,12 +67,7 @@ public static class LeanTween
 
     static LTDescr Agregar(LTDescr d)
     {
-        if (actualizador == null)
-        {
-            var go = new GameObject("~LeanTween");
-            UnityEngine.Object.DontDestroyOnLoad(go);
-            actualizador = go.AddComponent<Actualizador>();
-        }
+        if (actualizador == null) actualizador = Host.Oculto<Actualizador>("~LeanTween");
         actualizador.tweens.Add(d);
         return d;
     }

@@ -5,11 +5,7 @@ public class PantallasTests
 {
     public PantallasTests() => Host.Reset();
 
-    static GameObject Rayo()
-    {
-        var rayo = new GameObject("Rayo") { tag = "rayo" };
-        return rayo;
-    }
+    static GameObject Rayo() => new GameObject("Rayo") { tag = "rayo" };
 
     [Fact]
     public void J12_romper_los_iconos_contables_muestra_el_fondo_roto()
