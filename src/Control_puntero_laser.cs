@@ -24,8 +24,8 @@ public class Control_puntero_laser : MonoBehaviour {
     sonido = GetComponent<AudioSource>();
   
   }
-  void OnApplicationPause(){
-    if (opcionConFlash)
+  void OnApplicationPause(bool pausa){
+    if (opcionConFlash && pausa)
     {
       xcamera.Call("release");
 	xcamera = null;
@@ -36,7 +36,7 @@ public class Control_puntero_laser : MonoBehaviour {
 
   void OnDisable(){
 
-    if (opcionConFlash)
+    if (opcionConFlash && xcamera != null)
     {
       xcamera.Call("release");
       xcamera = null;

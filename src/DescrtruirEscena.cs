@@ -19,7 +19,9 @@ public class DescrtruirEscena : MonoBehaviour {
         PlayerPrefs.Save();
         SceneManager.UnloadScene(3);
         SceneManager.UnloadScene(1);
-        SceneManager.UnloadScene("DontDestroyOnLoad");
+        GameObject conservados = new GameObject("Conservados");
+        DontDestroyOnLoad(conservados);
+        foreach (GameObject raiz in conservados.scene.GetRootGameObjects()) Destroy(raiz);
         Debug.Log("Destruyendo");
 	}
 }

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -154,11 +155,16 @@ namespace UnityEngine
         static int Indice(string nombre, int ninguno) =>
             escenas.Where(e => e.Value.nombre == nombre).Select(e => e.Key).DefaultIfEmpty(ninguno).First();
 
-        internal static (string, int) EscenaActiva() => (escenas.TryGetValue(escenaActiva, out var e) ? e.nombre : "", escenaActiva);
+        internal static Scene Escena(int indice) => new Scene(indice,
+            indice == Conservada ? "DontDestroyOnLoad" : escenas.TryGetValue(indice, out var e) ? e.nombre : "", indice == Conservada ? -1 : indice);
+
+        internal static Scene EscenaActiva() => Escena(escenaActiva);
 
         internal static bool QuitarEscena(object escena)
         {
-            int indice = escena is int i ? i : (string)escena == "DontDestroyOnLoad" ? Conservada : Indice((string)escena, Ninguna);
+            // Only scenes of the build unload; the DontDestroyOnLoad scene is not one of them.
+            int indice = escena is int i ? i : Indice((string)escena, Ninguna);
+            if (indice == Ninguna) return false;
             foreach (GameObject go in Vivos())
                 if (go.escena == indice) Destruir(go, 0);
             return true;
@@ -209,7 +215,7 @@ namespace UnityEngine
             if (obj is GameObject go) destrucciones.Add((go, tiempo + t));
         }
 
-        static void DestruirAhora(GameObject go)
+        internal static void DestruirAhora(GameObject go)
         {
             if (go.destruido) return;
             foreach (Component c in go.componentes.ToArray())

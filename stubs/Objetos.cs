@@ -99,6 +99,7 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public bool activeSelf => activo;
         public bool activeInHierarchy => activo && !destruido && escena != Host.Ninguna;
+        public SceneManagement.Scene scene => Host.Escena(escena);
 
         public GameObject(string name) : this(name, true) { }
 

@@ -2,6 +2,7 @@
 // Input, Time, Screen, Random, SystemLanguage, KeyCode) and UnityEngine.SceneManagement.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -45,6 +46,7 @@ namespace UnityEngine
         {
             Host.HasQuit = true;
             Host.EnviarATodos("OnApplicationQuit");
+            foreach (GameObject go in Host.Vivos()) Host.DestruirAhora(go);
         }
     }
 
@@ -80,19 +82,30 @@ namespace UnityEngine.SceneManagement
 {
     public struct Scene
     {
-        public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
+        readonly int indice;
+
+        internal Scene(int indice, string name, int buildIndex)
+        {
+            this.indice = indice;
+            this.name = name;
+            this.buildIndex = buildIndex;
+        }
+
+        public string name { get; }
+        public int buildIndex { get; }
+
+        public GameObject[] GetRootGameObjects()
+        {
+            int esta = indice;
+            return Host.Vivos().Where(go => go.escena == esta).ToArray();
+        }
     }
 
     public static class SceneManager
     {
         public static void LoadScene(int sceneBuildIndex) => Host.CargarPorIndice(sceneBuildIndex);
         public static void LoadScene(string sceneName) => Host.CargarPorNombre(sceneName);
-        public static Scene GetActiveScene()
-        {
-            var (nombre, indice) = Host.EscenaActiva();
-            return new Scene { name = nombre, buildIndex = indice };
-        }
+        public static Scene GetActiveScene() => Host.EscenaActiva();
         public static bool UnloadScene(int sceneBuildIndex) => Host.QuitarEscena(sceneBuildIndex);
         public static bool UnloadScene(string sceneName) => Host.QuitarEscena(sceneName);
     }

@@ -86,6 +86,7 @@ public class LaserTests
         Assert.Equal("torch", Host.FlashMode);
         Application.Quit();
         Assert.Equal("off", Host.FlashMode);
+        Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception"));
     }
 
     static ControlBotonesLaser Boton(System.Action<ControlBotonesLaser> tipo)
