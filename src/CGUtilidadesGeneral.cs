@@ -76,6 +76,11 @@ public class CGUtilidadesGeneral
 				
 			Debug.Log("exception" + e.Message);
 		}
+		unityPlayer.Dispose();
+		currentActivity.Dispose();
+		packageManager.Dispose();
+		if(launchIntent != null)
+			launchIntent.Dispose();
 		if(launchIntent == null) 
 						return false;
 		return true;
@@ -106,7 +111,7 @@ public class CGUtilidadesGeneral
 	{
 		
 		//*** contar milisecs ***
-		int antesTime = DateTime.Now.Millisecond;
+		int antesTime = Environment.TickCount;
 		int contTime = 0;
 		bool huboTimeout = false;
 		Debug.Log ("encima wwww");
@@ -114,11 +119,9 @@ public class CGUtilidadesGeneral
 		Debug.Log ("debajo wwww ");
 		while (!www.isDone)
 		{
-			int ahoraTime = DateTime.Now.Millisecond;
-			// Elapsed time is built from the clock's milliseconds field, adding the step between
-			// frames and allowing for the wrap at 1000: going from 950 to 20 adds 1000 - 950 + 20
-			// = 70.
-			contTime += (ahoraTime < antesTime ? 1000 - antesTime + ahoraTime : ahoraTime - antesTime);
+			int ahoraTime = Environment.TickCount;
+			// Elapsed time adds the milliseconds between frames.
+			contTime += ahoraTime - antesTime;
 			antesTime = ahoraTime;
 			
 			Debug.Log("Tiempo transcurrido: "+contTime);
@@ -147,6 +150,7 @@ public class CGUtilidadesGeneral
 				escuchador.lecturaTerminada(1, huboTimeout ? "Timeout" : www.error, indiceFichero);
 			}
 		}
+		www.Dispose();
 	}
 	
 	/// <summary>

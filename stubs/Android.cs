@@ -6,12 +6,14 @@ using System;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         readonly string clase;
         string modoFlash = "off";
 
         internal AndroidJavaObject(string clase) { this.clase = clase; }
+
+        public void Dispose() { }
 
         public void Call(string methodName, params object[] args) => Ejecutar(methodName, args);
 

@@ -1,16 +1,19 @@
 // Stand-in for Unity's WWW download: http(s) through HttpClient or file:// from disk, in the
-// background; isDone when finished, error null on success, else the HTTP status or the failure.
+// background; isDone when finished, error null on success, else the HTTP status or the failure;
+// Dispose cancels a request still running.
 using System;
 using System.IO;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient cliente = new HttpClient();
+        readonly CancellationTokenSource cancelar = new CancellationTokenSource();
         volatile bool terminado;
         byte[] datos;
         string fallo;
@@ -24,14 +27,16 @@ namespace UnityEngine
                 if (url.StartsWith("file://")) datos = File.ReadAllBytes(new Uri(url.Split('?')[0]).LocalPath);
                 else
                 {
-                    HttpResponseMessage respuesta = await cliente.GetAsync(url);
-                    if (respuesta.IsSuccessStatusCode) datos = await respuesta.Content.ReadAsByteArrayAsync();
+                    HttpResponseMessage respuesta = await cliente.GetAsync(url, cancelar.Token);
+                    if (respuesta.IsSuccessStatusCode) datos = await respuesta.Content.ReadAsByteArrayAsync(cancelar.Token);
                     else fallo = (int)respuesta.StatusCode + " " + respuesta.ReasonPhrase;
                 }
             }
             catch (Exception e) { fallo = e.Message; }
             terminado = true;
         }
+
+        public void Dispose() => cancelar.Cancel();
 
         public bool isDone => terminado;
         public string error => terminado ? fallo : null;
