@@ -165,8 +165,7 @@ namespace UnityEngine
             // Only scenes of the build unload; the DontDestroyOnLoad scene is not one of them.
             int indice = escena is int i ? i : Indice((string)escena, Ninguna);
             if (indice == Ninguna) return false;
-            foreach (GameObject go in Vivos())
-                if (go.escena == indice) Destruir(go, 0);
+            foreach (GameObject go in Escena(indice).GetRootGameObjects()) Destruir(go, 0);
             return true;
         }
 
