@@ -33,11 +33,12 @@ public class InicioTests
     [Fact]
     public void J1_si_falla_la_primera_direccion_vale_la_segunda()
     {
-        string servidor = Comun.Servidor(new Dictionary<string, byte[]>());
-        Comun.Inicio(servidor + "/no_esta.txt", Comun.Fichero("file_VFile$5"));
+        // The first fails at once from disk; the second must still travel over http.
+        string servidor = Comun.Servidor(new Dictionary<string, byte[]> { ["/c.txt"] = Encoding.UTF8.GetBytes("file_VFile$5") });
+        Comun.Inicio("file:///no/existe/1.txt", servidor + "/c.txt");
         Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
         Assert.Equal("5", PlayerPrefs.GetString("file_VFile"));
-        Assert.Contains("GA exception 1:1: 404 Not Found", Host.Log);
+        Assert.Contains(Host.Log, l => l.StartsWith("GA exception 1:1: "));
     }
 
     [Fact]
