@@ -19,16 +19,16 @@ public class CambioEscena : PG_Clase_Comunicadora {
 
 	void OnMouseDown () {
     	pg_Control_Audio_Efectos.PlaySonidoBoton();
-    	base.gameObject.transform.localScale = new Vector3(base.transform.localScale.x / 1.2f,
-              	                                       base.transform.localScale.y / 1.2f,
-                                               	       base.transform.localScale.z);    
+    	gameObject.transform.localScale = new Vector3(transform.localScale.x / 1.2f,
+              	                                  transform.localScale.y / 1.2f,
+                                               	  transform.localScale.z);    
 
 	}
 
     void OnMouseUp() {
-      base.gameObject.transform.localScale = new Vector3(base.transform.localScale.x * 1.2f,
-                                                             base.transform.localScale.y * 1.2f,
-                                                             base.transform.localScale.z);
+      gameObject.transform.localScale = new Vector3(transform.localScale.x * 1.2f,
+                                                        transform.localScale.y * 1.2f,
+                                                        transform.localScale.z);
     if (resetearControlMensaje) {
     PlayerPrefs.SetInt("control_mensajes_general", 0);
     }

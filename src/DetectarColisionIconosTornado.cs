@@ -25,7 +25,7 @@ public class DetectarColisionIconosTornado : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		posicionObjeto = transform.gameObject.transform.position;
+		posicionObjeto = transform.position;
 	if(transform.position.y > yAlto){
 				
 		posicionObjeto.y = yAlto;
@@ -63,7 +63,7 @@ public class DetectarColisionIconosTornado : MonoBehaviour {
       {
 
         controladorColision = true;
-        hijo.gameObject.GetComponent<Animator>().enabled = true;
+        hijo.GetComponent<Animator>().enabled = true;
         nieto.GetComponent<Animator>().enabled = true;
 
         gameObject.GetComponent<BoxCollider2D>().enabled = false;

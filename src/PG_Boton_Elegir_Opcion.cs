@@ -160,9 +160,9 @@ public class PG_Boton_Elegir_Opcion : PG_Clase_Comunicadora
 					PlayerPrefs.SetString("opcionDesbloqueada_"+varOpcionElegida, "1");
 
 					//analytics...
-					if(PlayerPrefs.GetInt("analyticsOpcion_" + varOpcionElegida.ToString().Trim()) == 0)
+					if(PlayerPrefs.GetInt("analyticsOpcion_" + varOpcionElegida.ToString()) == 0)
 					{
-						PlayerPrefs.SetInt("analyticsOpcion_" + varOpcionElegida.ToString().Trim(),1);
+						PlayerPrefs.SetInt("analyticsOpcion_" + varOpcionElegida.ToString(),1);
 						CGUtilidadesGeneral.GAEvento("DescargaMiniIcono","App_Obligatoria","numeroOpcion" + varOpcionElegida.ToString(),1);
 					}
 
@@ -201,9 +201,9 @@ public class PG_Boton_Elegir_Opcion : PG_Clase_Comunicadora
 					PlayerPrefs.SetInt("PANTALLA_ACTUAL",3);
 					PlayerPrefs.SetString("opcionDesbloqueada_"+varOpcionElegida, "1");
 					//analytics...
-					if(PlayerPrefs.GetInt("analyticsOpcion_" + varOpcionElegida.ToString().Trim()) == 0)
+					if(PlayerPrefs.GetInt("analyticsOpcion_" + varOpcionElegida.ToString()) == 0)
 					{
-						PlayerPrefs.SetInt("analyticsOpcion_" + varOpcionElegida.ToString().Trim(),1);
+						PlayerPrefs.SetInt("analyticsOpcion_" + varOpcionElegida.ToString(),1);
 						CGUtilidadesGeneral.GAEvento("DescargaMiniIcono","App_Obligatoria","numeroOpcion" + varOpcionElegida.ToString(),1);
 					}
 

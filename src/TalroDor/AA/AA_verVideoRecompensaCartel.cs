@@ -14,7 +14,7 @@ namespace TalroDor.AA
 		void OnMouseDown()
 		{
             
-            CGUtilidadesGeneral.GAEvento("Publicidad", "Pulsado Cartel AA", "Pantalla " +   UnityEngine.PlayerPrefs.GetInt("LEVEL_PLAYED").ToString(), 1);
+            CGUtilidadesGeneral.GAEvento("Publicidad", "Pulsado Cartel AA", "Pantalla " +   PlayerPrefs.GetInt("LEVEL_PLAYED").ToString(), 1);
             FindObjectOfType<controlMensajeVerVideoAA>().PromptPopup();
         }
 
