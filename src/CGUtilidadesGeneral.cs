@@ -225,9 +225,9 @@ public class CGUtilidadesGeneral
 					// Types 2 and 3 read an app number from file_AppRequeridaOpcion_i and use it
 					// as the suffix of the file_PNMiniIconoApp_ key that holds the package name to
 					// detect.
-					string nombreApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+ i.ToString());
+					string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+ i.ToString());
 				
-					if(DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+nombreApp)))
+					if(DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+numeroApp)))
 						{
 						{
 						PlayerPrefs.SetString("opcionDesbloqueada_"+i.ToString() , "1");
@@ -237,12 +237,12 @@ public class CGUtilidadesGeneral
 				//tipo de requerimiento 3, desbloquear segun app y level
 				if(PlayerPrefs.GetString("file_TipoRequerimientoOpcion_"+i.ToString())=="3")
 				{
-					string nombreApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+ i.ToString());
+					string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+ i.ToString());
 			
 					// Type 3 needs both the level and the installed app. The level is checked
 					// first, so the package query is skipped when the level is too low.
 					if(PlayerPrefs.GetInt("LEVEL")>=int.Parse(PlayerPrefs.GetString("file_NivelRequeridoOpcion_"+ i.ToString())) && 
-					CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+nombreApp)))
+					CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+numeroApp)))
 					{
 						PlayerPrefs.SetString("opcionDesbloqueada_"+i.ToString() , "1");
 					}							

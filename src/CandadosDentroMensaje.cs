@@ -30,8 +30,8 @@ public class CandadosDentroMensaje : MonoBehaviour {
       }
     }
     if (CandadoDescarga) {
-      string AppID = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + PlayerPrefs.GetInt("opcionElegida").ToString());
-      if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + AppID))) {
+      string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + PlayerPrefs.GetInt("opcionElegida").ToString());
+      if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + numeroApp))) {
         CandadoV.SetActive(true);
       } else {
         CandadoX.SetActive(true);

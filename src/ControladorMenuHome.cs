@@ -37,8 +37,8 @@ public class ControladorMenuHome : MonoBehaviour {
 
                 //Desbloqueo automatico por app
                 if (PlayerPrefs.GetString("file_TipoRequerimientoOpcion_" + i.ToString()) == "2") {
-                    string AppID = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + i.ToString());
-                    if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + AppID)))
+                    string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + i.ToString());
+                    if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + numeroApp)))
                     {
                     PlayerPrefs.SetString("opcionDesbloqueada_" + i.ToString(), "1");
 
@@ -48,9 +48,9 @@ public class ControladorMenuHome : MonoBehaviour {
 
                 //Desbloqueo automatico por nivel Y app
                 if (PlayerPrefs.GetString("file_TipoRequerimientoOpcion_" + i.ToString()) == "3") {
-                    string AppID = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + i.ToString());
+                    string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_" + i.ToString());
                     if (PlayerPrefs.GetInt("LEVEL") >= int.Parse(PlayerPrefs.GetString("file_NivelRequeridoOpcion_" + i.ToString()))){
-                        if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + AppID)))
+                        if (CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_" + numeroApp)))
                         {
                         PlayerPrefs.SetString("opcionDesbloqueada_" + i.ToString(), "1");
 

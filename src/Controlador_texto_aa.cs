@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class Controlador_texto_aa : MonoBehaviour {
 
-	Text VarTextoMesh;
+	Text VarTexto;
     public string TextIngles;
     public string TextSpain;
     public string TextPortugues;
@@ -16,7 +16,7 @@ public class Controlador_texto_aa : MonoBehaviour {
 	// Use this for initialization
   void Start () {
     VarIdioma = PlayerPrefs.GetInt("IDIOMA");
-    VarTextoMesh = GetComponent<Text>();
+    VarTexto = GetComponent<Text>();
     if (VarIdioma == 1){
      VarTextoElegido = TextIngles;
     }
@@ -35,7 +35,7 @@ public class Controlador_texto_aa : MonoBehaviour {
     if (VarIdioma == 6){
      VarTextoElegido = TextAleman;
     }
-    VarTextoMesh.text = VarTextoElegido;
+    VarTexto.text = VarTextoElegido;
   }
 	
 	// Update is called once per frame

@@ -149,8 +149,8 @@ public class PG_Boton_Elegir_Opcion : PG_Clase_Comunicadora
 			if(varTipoDesbloqueo == 2)
 			{
 				//consultar la opción si ya se tiene instalada
-				string varAppBundleIdentifier = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+varOpcionElegida).Trim();
-				if(CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+varAppBundleIdentifier)))
+				string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+varOpcionElegida).Trim();
+				if(CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+numeroApp)))
 				{
 
 
@@ -191,9 +191,9 @@ public class PG_Boton_Elegir_Opcion : PG_Clase_Comunicadora
 			{
 				
 				//consultar la opción si ya se tiene instalada
-				string varAppBundleIdentifier = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+varOpcionElegida).Trim();
+				string numeroApp = PlayerPrefs.GetString("file_AppRequeridaOpcion_"+varOpcionElegida).Trim();
 				
-				if(PlayerPrefs.GetInt("LEVEL") >= int.Parse(PlayerPrefs.GetString("file_NivelRequeridoOpcion_"+varOpcionElegida).Trim()) && CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+varAppBundleIdentifier)))
+				if(PlayerPrefs.GetInt("LEVEL") >= int.Parse(PlayerPrefs.GetString("file_NivelRequeridoOpcion_"+varOpcionElegida).Trim()) && CGUtilidadesGeneral.DetectarAppInstalada(PlayerPrefs.GetString("file_PNMiniIconoApp_"+numeroApp)))
 				{
 
 					PlayerPrefs.SetInt("opcionElegida", varOpcionElegida);
